@@ -26,7 +26,7 @@ namespace Selvorix.Flash
             //Enable OCX file intercept globally.
             BoxedAppSdk.NativeSdk.BoxedAppSDK_EnableOption(BoxedAppSdk.NativeSdk.OptionIsolation, true);
 
-            using (Stream fs = new FileStream(OcxPath,FileMode.CreateNew, FileAccess.Write))				
+            using (Stream fs = new FileStream(OcxPath,FileMode.Create, FileAccess.Write))				
             {
                 Stream stream = Assembly.GetExecutingAssembly().GetManifestResourceStream(Namespace + ".Macromedia.FlashPlayer.dll");
                 var buffer = new byte[stream.Length];
