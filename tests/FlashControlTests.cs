@@ -35,5 +35,17 @@ namespace Selvorix.Flash.Tests
 			typeof(FlashControl).Assembly.GetManifestResourceStream("Selvorix.Flash.Flash.ocx").CopyTo(ocx);
 			Assert.Equal(ocx.ToArray(), File.ReadAllBytes(Embedded.OcxFile));
 		}
+
+		[Fact]
+		public void TheMoviesCallReachesTheHandler()
+		{
+			FlashControl control = new FlashControl();
+			FlashRequest received = null;
+			control.FlashCall += (sender, request) => received = request;
+			((AxShockwaveFlash)control.Controls[0]).RaiseOnFlashCall("<invoke name=\"fn\" returntype=\"xml\"><arguments><string>a</string><number>2</number></arguments></invoke>");
+			Assert.Equal("fn", received.Function);
+			Assert.Equal(new object[] { "a", 2.0 }, received.Arguments);
+			Assert.Equal("fn(a, 2)", received.ToString());
+		}
 	}
 }

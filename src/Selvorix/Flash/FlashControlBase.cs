@@ -19,9 +19,12 @@ namespace Selvorix.Flash
 
 		private readonly AxShockwaveFlash player = new AxShockwaveFlash { Dock = DockStyle.Fill };
 
+		public event EventHandler<FlashRequest> FlashCall;
+
 		public FlashControlBase()
 		{
 			Controls.Add(player);
+			player.FlashCall += (sender, e) => FlashCall?.Invoke(this, new FlashRequest(e.request));
 		}
 
 		public string Movie

@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Globalization;
 using System.Xml;
 
 namespace Selvorix.Flash
@@ -11,6 +13,38 @@ namespace Selvorix.Flash
         public FlashRequest(string xml)
         {
             Xml = xml;
+            Arguments = new object[0];
+            try
+            {
+                XmlDocument document = new XmlDocument();
+                document.LoadXml(xml);
+                Function = document.DocumentElement.GetAttribute("name");
+                List<object> arguments = new List<object>();
+                foreach (XmlNode node in document.DocumentElement.SelectNodes("arguments/*"))
+                {
+                    arguments.Add(ReadValue(node));
+                }
+                Arguments = arguments.ToArray();
+            }
+            catch (Exception e)
+            {
+                HasError = true;
+                Error = e.Message;
+            }
+        }
+
+        private static object ReadValue(XmlNode node)
+        {
+            switch (node.Name)
+            {
+                case "string": return node.InnerText;
+                case "number": return double.Parse(node.InnerText, CultureInfo.InvariantCulture);
+                case "true": return true;
+                case "false": return false;
+                case "null":
+                case "undefined": return null;
+                default: throw new FormatException("Unknown argument element <" + node.Name + ">.");
+            }
         }
 
         public string Function { get; set; }
