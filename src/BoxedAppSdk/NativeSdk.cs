@@ -6,26 +6,26 @@ namespace BoxedAppSdk
 
     internal sealed partial class NativeSdk
     {
-        public class SdkOptionScope : System.IDisposable
+        public class SdkOptionScope : IDisposable
         {
             public SdkOptionScope()
             {
-                NativeSdk.BoxedAppSDK_EnableOption(OptionIsolation, true);
+                BoxedAppSDK_EnableOption(OptionIsolation, true);
             }
 
             public void Dispose()
             {
-                NativeSdk.BoxedAppSDK_EnableOption(OptionIsolation, false);
+                BoxedAppSDK_EnableOption(OptionIsolation, false);
             }
         }
 
-        public struct SdkRecord
+        public struct SecurityAttributes
         {
             public int Size;
 
-            public IntPtr Handle;
+            public IntPtr SecurityDescriptor;
 
-            public int Flags;
+            public int InheritHandle;
         }
 
         public const uint OptionIsolation = 1;
@@ -47,37 +47,37 @@ namespace BoxedAppSdk
         internal static extern void BoxedAppSDK_Exit();
 
         [DllImport("bxsdk32.dll", CharSet = CharSet.Auto, SetLastError = true, EntryPoint = "BoxedAppSDK_CreateVirtualFile")]
-        internal static extern IntPtr BoxedAppSDK_CreateVirtualFile(string p0, NativeSdk.LJGWPPk6Hp70rsJXNn p1, NativeSdk.rxs2ecct5XwPwyY8FK p2, IntPtr p3, NativeSdk.cAGU83NXhZYHoArteN p4, NativeSdk.RV9kgX1haBwMtriIjg p5, IntPtr p6);
+        internal static extern IntPtr BoxedAppSDK_CreateVirtualFile(string fileName, DesiredAccess desiredAccess, ShareMode shareMode, IntPtr securityAttributes, CreationDisposition creationDisposition, FlagsAndAttributes flagsAndAttributes, IntPtr templateFile);
 
         [DllImport("bxsdk32.dll", CharSet = CharSet.Auto, SetLastError = true, EntryPoint = "BoxedAppSDK_RegisterCOMLibraryInVirtualRegistry")]
-        internal static extern int BoxedAppSDK_RegisterCOMLibraryInVirtualRegistry(string p0);
+        internal static extern int BoxedAppSDK_RegisterCOMLibraryInVirtualRegistry(string path);
 
         [DllImport("bxsdk32.dll", CharSet = CharSet.Ansi, SetLastError = true, EntryPoint = "BoxedAppSDK_SetContext")]
-        internal static extern void BoxedAppSDK_SetContext(string p0);
+        internal static extern void BoxedAppSDK_SetContext(string context);
 
         [DllImport("bxsdk32.dll", SetLastError = true, EntryPoint = "BoxedAppSDK_EnableOption")]
-        internal static extern void BoxedAppSDK_EnableOption(uint p0, bool p1);
+        internal static extern void BoxedAppSDK_EnableOption(uint option, bool enable);
 
         [DllImport("bxsdk32.dll", SetLastError = true, EntryPoint = "BoxedAppSDK_IsOptionEnabled")]
-        internal static extern bool BoxedAppSDK_IsOptionEnabled(uint p0);
+        internal static extern bool BoxedAppSDK_IsOptionEnabled(uint option);
 
         [DllImport("bxsdk32.dll", CharSet = CharSet.Auto, SetLastError = true, EntryPoint = "BoxedAppSDK_CreateVirtualFileBasedOnIStream")]
-        internal static extern IntPtr BoxedAppSDK_CreateVirtualFileBasedOnIStream(string p0, NativeSdk.LJGWPPk6Hp70rsJXNn p1, NativeSdk.rxs2ecct5XwPwyY8FK p2, IntPtr p3, NativeSdk.cAGU83NXhZYHoArteN p4, NativeSdk.RV9kgX1haBwMtriIjg p5, IntPtr p6, IStream p7);
+        internal static extern IntPtr BoxedAppSDK_CreateVirtualFileBasedOnIStream(string fileName, DesiredAccess desiredAccess, ShareMode shareMode, IntPtr securityAttributes, CreationDisposition creationDisposition, FlagsAndAttributes flagsAndAttributes, IntPtr templateFile, IStream stream);
 
         [DllImport("bxsdk32.dll", CharSet = CharSet.Auto, SetLastError = true, EntryPoint = "BoxedAppSDK_CreateVirtualRegKey")]
-        internal static extern int BoxedAppSDK_CreateVirtualRegKey(int p0, string p1, int p2, string p3, NativeSdk.lQO4wodC0A6oTlQSXy p4, NativeSdk.ISIVmfTlFVMOeWh99P p5, NativeSdk.SdkRecord p6, out int p7, out NativeSdk.M12JW78VtFWlLKl4Lw p8);
+        internal static extern int BoxedAppSDK_CreateVirtualRegKey(int key, string subKey, int reserved, string className, RegistryOptions options, RegistryAccess access, SecurityAttributes securityAttributes, out int result, out RegistryDisposition disposition);
 
         [DllImport("bxsdk32.dll", SetLastError = true, EntryPoint = "BoxedAppSDK_GetOriginalFunction")]
-        private static extern IntPtr BoxedAppSDK_GetOriginalFunction(IntPtr p0);
+        private static extern IntPtr BoxedAppSDK_GetOriginalFunction(IntPtr hook);
 
         [DllImport("bxsdk32.dll", SetLastError = true, EntryPoint = "BoxedAppSDK_HookFunction")]
-        internal static extern IntPtr BoxedAppSDK_HookFunction(Delegate p0, Delegate p1, bool p2);
+        internal static extern IntPtr BoxedAppSDK_HookFunction(Delegate function, Delegate hook, bool enable);
 
         [DllImport("bxsdk32.dll", SetLastError = true, EntryPoint = "BoxedAppSDK_EnableHook")]
-        public static extern bool BoxedAppSDK_EnableHook(IntPtr p0, bool p1);
+        public static extern bool BoxedAppSDK_EnableHook(IntPtr hook, bool enable);
 
         [DllImport("bxsdk32.dll", SetLastError = true, EntryPoint = "BoxedAppSDK_UnhookFunction")]
-        public static extern bool BoxedAppSDK_UnhookFunction(IntPtr p0);
+        public static extern bool BoxedAppSDK_UnhookFunction(IntPtr hook);
 
         internal static Delegate GetOriginalDelegate(IntPtr hook, Type delegateType)
         {
