@@ -69,7 +69,7 @@ namespace Selvorix.Flash
 
 		internal static byte[] ReadAllBytes(this Stream stream)
 		{
-			// Use this method is used to read all bytes from a stream.
+			// This method is used to read all bytes from a stream.
 			byte[] buffer = new byte[16384];
 			using (MemoryStream ms = new MemoryStream())
 			{
